@@ -92,7 +92,7 @@ namespace WPFTalderix2
         {
             try
             {
-                return model.Lessons.Single(el => el.IdUserList == model.UserLists.Single(el => el.IdUser == loggedUser.IdUser).IdLesson);
+                return model.Lessons.Single(el => el.IdLessons == model.UserLists.Single(el => el.IdUser == loggedUser.IdUser).IdLesson);
             }
             catch(Exception ex) 
             {

@@ -1,3 +1,4 @@
+using System;
 using Microsoft.EntityFrameworkCore;
 
 #nullable disable
@@ -30,7 +31,11 @@ namespace WPFTalderix2
         {
             if (!optionsBuilder.IsConfigured)
             {
-                optionsBuilder.UseSqlServer("Data source=mssql; Database=gr606_meltelix; Integrated Security=true");
+                string sqlite = Environment.GetEnvironmentVariable("GR606_MELTELIX_SQLITE");
+                if (sqlite != null)
+                    optionsBuilder.UseSqlite(sqlite);
+                else
+                    optionsBuilder.UseSqlServer("Data source=mssql; Database=gr606_meltelix; Integrated Security=true");
             }
         }
 
