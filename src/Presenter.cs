@@ -27,7 +27,6 @@ namespace WPFTalderix2
         public Presenter()
         {
             model= new gr606_meltelixContext();
-            MessageBox.Show(model.Lessons.First().ToString());
         }
 
         public bool Login(string login, string password)
@@ -96,7 +95,7 @@ namespace WPFTalderix2
             }
             catch(Exception ex) 
             {
-                MessageBox.Show("ex");
+                MessageBox.Show(ex.Message);
                 return null;
             }
         }

@@ -9,10 +9,7 @@ namespace WPFTalderix2.Tests
     {
         static PresenterTests()
         {
-            string file = Path.Combine(Path.GetTempPath(), $"gr606_meltelix_{Guid.NewGuid():N}.db");
-            Environment.SetEnvironmentVariable("GR606_MELTELIX_SQLITE", $"Data Source={file}");
-            using var context = new gr606_meltelixContext();
-            context.Database.EnsureCreated();
+            using var context = NewDatabase();
             context.Roles.Add(new Role { IdRole = 1, Role1 = "Student" });
             context.PassportData.Add(new PassportDatum { IdPassportData = 1, Series = "4510", Number = "123456", DateOfIssue = new DateTime(2015, 3, 1), Issued = "OVD" });
             context.TypeParachutes.Add(new TypeParachute { IdTypeParachute = 3, TypeParachute1 = "D-6" });
@@ -28,6 +25,16 @@ namespace WPFTalderix2.Tests
             context.SaveChanges();
         }
 
+        // Points the program at a new SQLite file that holds the model's empty tables.
+        static gr606_meltelixContext NewDatabase()
+        {
+            string file = Path.Combine(Path.GetTempPath(), $"gr606_meltelix_{Guid.NewGuid():N}.db");
+            Environment.SetEnvironmentVariable("GR606_MELTELIX_SQLITE", $"Data Source={file}");
+            var context = new gr606_meltelixContext();
+            context.Database.EnsureCreated();
+            return context;
+        }
+
         static User NewUser(int id, string surname, string login, int? idParachute)
         {
             return new User { IdUser = id, Surname = surname, Name = "Ivan", MiddleName = "Ivanovich", DateOfBirth = "2000-01-01", Email = login + "@mail.ru", PhoneNumber = "+79000000000", IdParachute = idParachute, IdPassportData = 1, Login = login, Password = "secret", IdRole = 1 };
@@ -40,6 +47,18 @@ namespace WPFTalderix2.Tests
             Assert.False(Presenter.Singleton.Login("student", ""));
             Assert.True(Presenter.Singleton.Login("student", "secret"));
             Assert.Equal("Ivanov", Presenter.Singleton.LoggedUser.Surname);
+
+            // A school with no lessons yet still starts.
+            string seeded = Environment.GetEnvironmentVariable("GR606_MELTELIX_SQLITE");
+            try
+            {
+                NewDatabase().Dispose();
+                Assert.False(new Presenter().Login("student", "secret"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("GR606_MELTELIX_SQLITE", seeded);
+            }
         }
 
         [Fact]
