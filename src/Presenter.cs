@@ -6,18 +6,18 @@ namespace WPFTalderix2
 {
     class Presenter
     {
-        static Presenter singletone;
+        static Presenter singleton;
         public static Presenter Singleton
         {
             get
             {
-                if (singletone == null)
+                if (singleton == null)
                 {
-                    singletone = new Presenter();
-                    return singletone;
+                    singleton = new Presenter();
+                    return singleton;
                 }
                 else 
-                    return singletone;
+                    return singleton;
             }
         }
         private User loggedUser;
